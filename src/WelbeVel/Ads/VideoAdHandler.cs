@@ -13,6 +13,8 @@ namespace WelbeVel.Ads
 		{
 			// Only one pending reward is held; calling again before a result replaces it.
 			callBack = cb;
+			HeyzapHandler.Instance.OnRewardedVideoAdResultComplete -= OnVideoCompleted;
+			HeyzapHandler.Instance.OnRewardedVideoAdShowFailed -= OnVideoFailed;
 			HeyzapHandler.Instance.OnRewardedVideoAdResultComplete += OnVideoCompleted;
 			HeyzapHandler.Instance.OnRewardedVideoAdShowFailed += OnVideoFailed;
 
