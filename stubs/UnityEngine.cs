@@ -62,7 +62,3 @@ namespace UnityEngine.SceneManagement
 		}
 	}
 }
-
-namespace UnityEngine.SocialPlatforms
-{
-}
